@@ -1,0 +1,15 @@
+namespace FMMObjects
+{
+    /// <summary>
+    /// Pairs a name with its offset.
+    /// </summary>
+    public class Names
+    {
+        public int offset { get; set; }
+        public string name { get; set; }
+
+        public Names()
+        {
+        }
+    }
+}
