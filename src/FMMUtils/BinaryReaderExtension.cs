@@ -5,6 +5,12 @@ namespace FMMUtils
 {
     public static class BinaryReaderExtension
     {
+        static BinaryReaderExtension()
+        {
+            // .NET knows Windows-1252 only once its code pages are registered.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
         /// <summary>
         /// A date is a day number followed by a year, two shorts each.
         /// </summary>

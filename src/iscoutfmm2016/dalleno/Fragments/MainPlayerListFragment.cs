@@ -12,6 +12,7 @@ using Android.Widget;
 using Android.Graphics;
 using FMMObjects;
 using Android.Content.Res;
+using iscoutfmm2016.dalleno.Adaptors;
 
 namespace iscoutfmm2016.dalleno.Fragments
 {
