@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace iscoutfmm2016.Tests
@@ -52,6 +53,53 @@ namespace iscoutfmm2016.Tests
             w.Write(new byte[] { 11, 12, 13, 14, 15, 16, 17, 18 });
             foreach (short field in new short[] { playingData, -1, -1, 19, 20, 21 })
                 w.Write(field);
+        }
+
+        /// <summary>
+        /// A database: three name indexes over one names' text, clubs, and people, given as
+        /// (first, second, common, club, playing data) ids. Ids count from 0; values from 100 by 50.
+        /// </summary>
+        public static byte[] Database(string[] first, string[] second, string[] common, string[] clubs,
+            params (short First, short Second, short Common, short Club, short PlayingData)[] people)
+        {
+            var stream = new MemoryStream();
+            var w = new BinaryWriter(stream);
+            int offset = 0;
+            foreach (string[] index in new[] { first, second, common })
+            {
+                w.Write(index.Length);
+                for (short id = 0; id < index.Length; id++)
+                {
+                    w.Write(offset); w.Write(id); w.Write((short)0); w.Write((byte)index[id].Length);
+                    offset += index[id].Length;
+                }
+            }
+            byte[] text = Encoding.Latin1.GetBytes(string.Concat(first.Concat(second).Concat(common)));
+            w.Write(text.Length);
+            w.Write(text);
+            w.Write(clubs.Length);
+            for (short id = 0; id < clubs.Length; id++)
+                Club(w, id, clubs[id], 0x8000, 0xFFFF, 0xFFFF, 0x8000);
+            w.Write(people.Length);
+            for (short id = 0; id < people.Length; id++)
+                Person(w, id, people[id].First, people[id].Second, people[id].Common, people[id].Club, people[id].PlayingData, (ushort)(100 + 50 * id));
+            return stream.ToArray();
+        }
+
+        /// <summary>
+        /// The phone's shared storage that stubs/sdcard holds: a hidden file, and a folder with the
+        /// sample database and a text file.
+        /// </summary>
+        public static string Storage(string root)
+        {
+            Directory.CreateDirectory(Path.Combine(root, "Download"));
+            File.WriteAllText(Path.Combine(root, ".nomedia"), "");
+            File.WriteAllText(Path.Combine(root, "Download", "notes.txt"), "Not a database.\n");
+            File.WriteAllBytes(Path.Combine(root, "Download", "sample.dat"), Database(
+                new[] { "Alan", "Jos\u00e9", "Sam", "Tom" }, new[] { "Smith", "Garc\u00eda", "Jones", "Brown" }, new[] { "Nando" },
+                new[] { "Ashford United", "Brookvale City", "Castle Rovers" },
+                (0, 0, -1, 0, 0), (1, 1, 0, 1, 1), (2, 2, -1, -1, 2), (3, 3, -1, 2, -1)));
+            return root;
         }
     }
 }
