@@ -23,7 +23,6 @@ namespace iscoutfmm2016
         /// <summary>The panel that the showing fragment reported.</summary>
         public int Panel;
         private FileListAdapter fileListAdapter;
-        private List<Person> players;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -53,6 +52,7 @@ namespace iscoutfmm2016
                 fileListAdapter.AddDirectoryContents(Entries((DirectoryInfo)entry));
                 return;
             }
+            List<Person> players;
             try
             {
                 players = Database.ReadPeople(entry.FullName).Where(p => p.PlayingDataID != -1).ToList();

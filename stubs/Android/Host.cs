@@ -132,7 +132,7 @@ namespace Android.App
         private static ListView Row(int position)
         {
             ListView list = List;
-            if (position < 0 || position >= Rows(list).Count())
+            if (position < 0 || position >= list.HeaderViews.Count + (list.Adapter?.Count ?? 0))
                 throw new ArgumentException("no row " + position);
             return list;
         }
