@@ -24,9 +24,24 @@ namespace Android.App
         {
         }
 
-        internal void Create()
+        protected virtual void OnSaveInstanceState(Bundle outState)
         {
-            OnCreate(null);
+        }
+
+        /// <summary>Creates the activity, from the state that its predecessor saved, if any.</summary>
+        internal void Create(Bundle savedInstanceState)
+        {
+            OnCreate(savedInstanceState);
+            Started();
+        }
+
+        internal virtual void Started()
+        {
+        }
+
+        internal void SaveInstanceState(Bundle outState)
+        {
+            OnSaveInstanceState(outState);
         }
 
         public void SetContentView(int layoutResID)

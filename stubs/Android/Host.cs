@@ -1,6 +1,6 @@
 // Stands in for the Android system's own part, which the phone's stand-in and the tests drive:
 // it starts the app's launcher activity, delivers the user's taps, typed text, row taps and
-// long-presses, closes dialogs, and keeps the last toast and the intents started (the browser's
+// long-presses, rotates the screen, closes dialogs, and keeps the last toast and the intents started (the browser's
 // stand-in). It finds the app's resources through its ResourceDesigner attribute.
 using System;
 using System.Collections.Generic;
@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -41,8 +42,21 @@ namespace Android.App
             Toast = null;
             Type launcher = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Activity = (Activity)Activator.CreateInstance(launcher);
-            Activity.Create();
+            Activity.Create(null);
             return Activity;
+        }
+
+        /// <summary>
+        /// A rotation: the activity saves its state and goes, with its dialog, and a new one of its
+        /// class is created from that state.
+        /// </summary>
+        public static void Rotate()
+        {
+            Bundle state = new Bundle();
+            Activity.SaveInstanceState(state);
+            Dialog = null;
+            Activity = (Activity)Activator.CreateInstance(Activity.GetType());
+            Activity.Create(state);
         }
 
         /// <summary>A constant of the app's Resource class, such as ("Id", "btnMenu").</summary>

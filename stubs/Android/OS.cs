@@ -1,9 +1,23 @@
 // Stands in for Android's OS, Net and framework resource parts, and keeps the namespaces that the
 // app imports without using them.
+using System.Collections.Generic;
+
 namespace Android.OS
 {
+    /// <summary>The state that an activity saves before the system destroys it.</summary>
     public class Bundle : Java.Lang.Object
     {
+        internal readonly Dictionary<string, string> Strings = new Dictionary<string, string>();
+
+        public void PutString(string key, string value)
+        {
+            Strings[key] = value;
+        }
+
+        public string GetString(string key)
+        {
+            return Strings.TryGetValue(key, out string value) ? value : null;
+        }
     }
 
     public static class Environment

@@ -1,7 +1,7 @@
 // Stands in for the phone: starts the app's launcher activity through the Android stand-in's host
 // part on a storage folder (default stubs/sdcard), prints the screen, then takes one command a
 // line until input ends and prints the screen after each:
-// tap ID, type ID TEXT, item N, hold N (rows count from 0, header first), back.
+// tap ID, type ID TEXT, item N, hold N (rows count from 0, header first), back, rotate.
 using System;
 using Android.App;
 using Android.Views;
@@ -29,7 +29,8 @@ namespace Device
                         case "item": Host.Item(int.Parse(words[1])); break;
                         case "hold": Host.Hold(int.Parse(words[1])); break;
                         case "back": Host.Back(); break;
-                        default: throw new ArgumentException("commands: tap ID, type ID TEXT, item N, hold N, back");
+                        case "rotate": Host.Rotate(); break;
+                        default: throw new ArgumentException("commands: tap ID, type ID TEXT, item N, hold N, back, rotate");
                     }
                 }
                 catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
