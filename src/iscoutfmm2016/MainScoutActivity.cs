@@ -23,6 +23,9 @@ namespace iscoutfmm2016
         /// <summary>The panel that the showing fragment reported.</summary>
         public int Panel;
         private FileListAdapter fileListAdapter;
+        private const string OpenDatabase = "database";
+        /// <summary>The path of the open database.</summary>
+        private string database;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -32,6 +35,16 @@ namespace iscoutfmm2016
             ListView listView = FindViewById<ListView>(Resource.Id.listView);
             listView.Adapter = fileListAdapter;
             listView.ItemClick += (sender, e) => Open(fileListAdapter.GetItem(e.Position));
+            // After a rotation, the database that was open opens again.
+            string saved = savedInstanceState?.GetString(OpenDatabase);
+            if (saved != null)
+                Open(new FileInfo(saved));
+        }
+
+        protected override void OnSaveInstanceState(Bundle outState)
+        {
+            base.OnSaveInstanceState(outState);
+            outState.PutString(OpenDatabase, database);
         }
 
         public void OnFragmentInteraction(int panel)
@@ -62,6 +75,7 @@ namespace iscoutfmm2016
                 Toast.MakeText(this, entry.Name + " is not a database.", ToastLength.Short).Show();
                 return;
             }
+            database = entry.FullName;
             SetContentView(Resource.Layout.MainScoutPanel);
             FindViewById<Button>(Resource.Id.btnPlayers).Click += (sender, e) => ShowPage(new MainPlayerListFragment(players));
             FindViewById<Button>(Resource.Id.btnStaff).Click += (sender, e) => ShowPage(new MainStaffListFragment());

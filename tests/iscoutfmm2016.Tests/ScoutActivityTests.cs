@@ -89,6 +89,9 @@ namespace iscoutfmm2016.Tests
             Host.Tap(Resource.Id.btn_reset);
             Assert.Equal(all, Rows());
             Assert.Equal("", Host.Activity.FindViewById<EditText>(Resource.Id.filterName).Text);
+
+            Host.Rotate();
+            Assert.Equal(all, Rows());
         }
 
         [Fact]

@@ -33,6 +33,12 @@ namespace iscoutfmm2016.dalleno.Fragments
     public EditText iContractExpDate;
 
     /// <summary>
+    /// The system recreates a fragment through this constructor after a rotation; the activity then
+    /// opens its database again and shows a new list.
+    /// </summary>
+    public MainPlayerListFragment() : this(new List<Person>()) { }
+
+    /// <summary>
     /// The list is kept by reference, not copied; search and reset both start from it.
     /// </summary>
     public MainPlayerListFragment(List<Person> playerPeople)
