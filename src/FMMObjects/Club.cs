@@ -83,9 +83,8 @@ namespace FMMObjects
             // background, the foreground is set to black, or to white if it already is black.
             // Where both sets are identical, the second set takes the first set's colours swapped.
             ushort black = 0x0000;
-            // Both values are ARGB1555. 0xFF sets only the blue bits and the low green bits, with
-            // alpha clear.
-            ushort white = 0xFF;
+            // Both values are ARGB1555; white sets alpha and every colour bit.
+            ushort white = 0xFFFF;
             if (backgroundColour1 == foregroundColour1)
             {
                 foregroundColour1 = (foregroundColour1 != black) ? black : white;

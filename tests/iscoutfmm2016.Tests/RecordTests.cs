@@ -37,7 +37,7 @@ namespace iscoutfmm2016.Tests
             var converter = new ColorConverter();
             Club same = ReadClub("A", 0xFC00, 0xFC00, 0x0000, 0x0000);
             Assert.Equal(converter.FromARGB1555(0x0000), same.ForegroundColour1);
-            Assert.Equal(converter.FromARGB1555(0x00FF), same.ForegroundColour2);
+            Assert.Equal(Color.White.ToArgb(), same.ForegroundColour2.ToArgb());
             Assert.Equal(new ushort[] { 0xFC00, 0xFC00, 0x0000, 0x0000 }, same.Colors);
 
             Club twins = ReadClub("B", 0x801F, 0xFC00, 0x801F, 0xFC00);
