@@ -1,7 +1,8 @@
 // Stands in for the Android system's own part, which the phone's stand-in and the tests drive:
 // it starts the app's launcher activity, delivers the user's taps, typed text, row taps and
-// long-presses, rotates the screen, closes dialogs, and keeps the last toast and the intents started (the browser's
-// stand-in). It finds the app's resources through its ResourceDesigner attribute.
+// long-presses, rotates the screen, closes dialogs, and keeps the last toast and the intents
+// started (the browser's stand-in). It finds the app's resources through its ResourceDesigner
+// attribute.
 using System;
 using System.Collections.Generic;
 using System.IO;
