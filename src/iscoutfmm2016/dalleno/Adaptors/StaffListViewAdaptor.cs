@@ -22,7 +22,7 @@ namespace iscoutfmm2016.dalleno.Adaptors
             _context = context;
         }
 
-        public override Person this[int FullName] => _items[FullName];
+        public override Person this[int position] => _items[position];
         public override int Count => _items.Count;
 
         public override long GetItemId(int position)
