@@ -32,7 +32,7 @@ namespace FMMObjects
         public short Reputation;
         public byte SquadCount;
         public byte LastPosition;
-        public short AsssistantManagerCoachId;
+        public short AssistantManagerCoachId;
         public short CoachOneId;
         public short CoachTwoId;
         public short CoachThreeId;
@@ -129,7 +129,7 @@ namespace FMMObjects
             {
                 SquadList.Add(reader.ReadInt16());
             }
-            AsssistantManagerCoachId = reader.ReadInt16();
+            AssistantManagerCoachId = reader.ReadInt16();
             CoachOneId = reader.ReadInt16();
             CoachTwoId = reader.ReadInt16();
             CoachThreeId = reader.ReadInt16();

@@ -26,7 +26,7 @@ namespace iscoutfmm2016.Tests
             Assert.Equal((6, 7, 80, 90, 100, -11), (club.ProfessionalStatus, club.Training, club.Attendance, club.MinimumAttendance, club.MaximumAttendance, club.StartingFinancialState));
             Assert.Equal((12, 13, 14, 15, 16, 17, 18, 19), (club.Division, club.OtherDivision, club.Stadium, club.LastDivision, club.LastPosition, club.Reputation, club.ManagerID, club.SquadCount));
             Assert.Equal(Enumerable.Range(100, 40).Select(i => (short)i), club.SquadList);
-            Assert.Equal((20, 21, 22, 23, 24, 25, 26), (club.AsssistantManagerCoachId, club.CoachOneId, club.CoachTwoId, club.CoachThreeId, club.CoachFourId, club.FirstTeamID, club.TeamType));
+            Assert.Equal((20, 21, 22, 23, 24, 25, 26), (club.AssistantManagerCoachId, club.CoachOneId, club.CoachTwoId, club.CoachThreeId, club.CoachFourId, club.FirstTeamID, club.TeamType));
             Assert.Equal(51, club.Name.Length);
             Assert.StartsWith("Caf\u00e9 United\0", club.Name);
         }
