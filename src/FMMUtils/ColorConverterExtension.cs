@@ -32,8 +32,7 @@ namespace FMMUtils
             int ARGB = color.ToArgb();
             // Keeps the top alpha bit and the top 5 bits of each channel, so a round trip loses
             // the low 3 bits.
-            ushort c = (ushort)(ARGB >> 16 & 32768 | ARGB >> 9 & 31744 | ARGB >> 6 & 992 | ARGB >> 3 & 31);
-            return c;
+            return (ushort)(ARGB >> 16 & 32768 | ARGB >> 9 & 31744 | ARGB >> 6 & 992 | ARGB >> 3 & 31);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace iscoutfmm2016.dalleno.Fragments
       searchButton.Click += delegate(object o, EventArgs e)
       {
         inputName = view.FindViewById<EditText>(Resource.Id.filterName);
-        String iName = inputName.Text.ToString();
+        String iName = inputName.Text;
         // Filtering always starts from the full list, so a new search does not narrow the previous
         // result.
         filterList = PlayerPeople;

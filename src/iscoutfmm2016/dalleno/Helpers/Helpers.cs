@@ -9,14 +9,12 @@ namespace iscoutfmm2016.dalleno.Helpers {
     public static LayoutInflater GetLayoutInflater(this Context context) {
       // JavaCast is needed because GetSystemService returns a Java object, not a managed
       // LayoutInflater.
-      return (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService).JavaCast<LayoutInflater>();
+      return context.GetSystemService(Context.LayoutInflaterService).JavaCast<LayoutInflater>();
     }
 
     public static bool IsDirectory(this FileSystemInfo fsi) {
       if (fsi == null) return false;
-      var isDir = (fsi.Attributes & FileAttributes.Directory) == FileAttributes.Directory;
-
-      return isDir;
+      return (fsi.Attributes & FileAttributes.Directory) == FileAttributes.Directory;
     }
 
     public static bool IsFile(this FileSystemInfo fsi) {
@@ -27,10 +25,7 @@ namespace iscoutfmm2016.dalleno.Helpers {
     public static bool IsVisible(this FileSystemInfo fsi) {
       // Null is treated as not visible.
       if (fsi == null) return false;
-      
-      var isHidden = (fsi.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden;
-
-      return !isHidden;
+      return (fsi.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden;
     }
 
   }

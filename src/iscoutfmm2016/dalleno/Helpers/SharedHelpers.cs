@@ -37,15 +37,13 @@ namespace iscoutfmm2016.dalleno.Helpers
 		public static string GetPreferences(string preferenceName, string defaultValue = null){
 			ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("FMM16Scout", FileCreationMode.Private);
 			// Returns defaultValue, null unless one is given, when the name was never stored.
-			string storedValue = prefs.GetString(preferenceName, defaultValue);
-			return storedValue;
+			return prefs.GetString(preferenceName, defaultValue);
 		}
 
 		public static int GetPreferences(string preferenceName, int defaultValue = 0){
 			ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("FMM16Scout", FileCreationMode.Private);
 			// Returns defaultValue, 0 unless one is given, when the name was never stored.
-			int storedValue = prefs.GetInt(preferenceName, defaultValue);
-			return storedValue;
+			return prefs.GetInt(preferenceName, defaultValue);
 		}
 	}
 }
