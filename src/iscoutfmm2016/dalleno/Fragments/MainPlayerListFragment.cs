@@ -48,7 +48,7 @@ namespace iscoutfmm2016.dalleno.Fragments
 
 
     //Generic Methods
-    public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceSate)
+    public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
     {
       view = inflator.Inflate(iscoutfmm2016.Resource.Layout.MainPlayerListFragment, container, false);
       Button filterBtn = view.FindViewById<Button>(iscoutfmm2016.Resource.Id.filterClick);

@@ -19,7 +19,7 @@ namespace iscoutfmm2016.dalleno.Fragments
     /// <summary>
     /// Shortlist page: only a header row and the button that opens the full-version page.
     /// </summary>
-    public override View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceSate)
+    public override View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
     {
       view = inflator.Inflate(iscoutfmm2016.Resource.Layout.MainShortListFragment, container, false);
         Button buttonMenu = view.FindViewById<Button>(iscoutfmm2016.Resource.Id.btnMenu);

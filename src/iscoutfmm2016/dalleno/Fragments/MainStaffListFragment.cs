@@ -25,7 +25,7 @@ namespace iscoutfmm2016.dalleno.Fragments
 
 
 
-    public override View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceSate)
+    public override View OnCreateView(Android.Views.LayoutInflater inflator, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
     {
       view = inflator.Inflate(iscoutfmm2016.Resource.Layout.MainStaffListFragment, container, false);
         Button buttonMenu = view.FindViewById<Button>(iscoutfmm2016.Resource.Id.btnMenu);
